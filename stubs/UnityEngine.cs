@@ -80,7 +80,7 @@ namespace UnityEngine
 
 	public enum KeyCode { LeftArrow, RightArrow }
 
-	// Keys and on-screen buttons held; Down and Up last for the one frame after a press or release.
+	// Down and Up last for the one frame after a press or release.
 	public static class Input
 	{
 		internal static HashSet<object> held = new HashSet<object>(), down = new HashSet<object>(), up = new HashSet<object>();
@@ -173,7 +173,7 @@ namespace UnityEngine.SceneManagement
 				&& Math.Abs(p.z - q.z) * 2 < a.size.z + b.size.z;
 		}
 
-		// Calls the message on the script, or on each script of the component's object; Unity finds these private methods by name.
+		// Unity calls these private methods by name: on the script, or on each script of a collider's object.
 		static void Send(Component to, string message, params object[] arguments)
 		{
 			foreach (var script in to is MonoBehaviour ? new[] { to } : to.gameObject.components.OfType<MonoBehaviour>().ToArray())
