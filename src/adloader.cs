@@ -3,7 +3,7 @@ using GoogleMobileAds.Api;
 
 public class adloader : MonoBehaviour {
     public static adloader instance;
-    public BannerView bannerView;
+    public static BannerView bannerView;
     public string appID = "ca-app-pub-0000000000000000~0000000000";
     public string bannerID = "ca-app-pub-0000000000000000/0000000000";
     
@@ -18,7 +18,8 @@ public class adloader : MonoBehaviour {
 
     public void showBannerAd()
 	{
-		// Each call creates a new standard-size banner anchored to the bottom of the screen.
+		// Each call, on any load of the scene, replaces the last banner with a new standard-size one at the bottom.
+		bannerView?.Destroy();
 		bannerView = new BannerView(bannerID, AdSize.Banner, AdPosition.Bottom);
 
 		AdRequest request = new AdRequest.Builder().Build();

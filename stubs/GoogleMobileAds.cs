@@ -25,5 +25,6 @@ public class BannerView
 	public event EventHandler OnAdLoaded;
 	public BannerView(string adUnitId, AdSize size, AdPosition position) => banner = $"{size} ad {adUnitId} at the {position}";
 	public void LoadAd(AdRequest request) { }
+	public void Destroy() => Console.WriteLine($"Destroying {banner}");
 	public void Show() => Console.WriteLine($"Showing {banner} (stand-in: no ad network)");
 }

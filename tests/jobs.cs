@@ -148,5 +148,7 @@ public class jobs
 		var ads = example.find<adloader>();
 		Assert.Equal(ads.appID, MobileAds.appId);
 		Assert.Contains($"Banner ad {ads.bannerID} at the Bottom", output.ToString());
+		open("MainMenu");
+		Assert.Contains("Destroying", output.ToString());
 	}
 }
