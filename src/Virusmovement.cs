@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Virusmovement : MonoBehaviour
 {
-    float startPos=2;
+    float speed=2;
     // Start is called before the first frame update
     void Start()
     {
@@ -12,12 +12,11 @@ public class Virusmovement : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        transform.Translate(startPos*Time.deltaTime, 0, 0);
-        // At either edge, negating startPos reverses direction, since it holds the signed speed
-        // per second.
+        transform.Translate(speed*Time.deltaTime, 0, 0);
+        // At either edge, negating the speed reverses direction.
         if (transform.position.x<=-0.862f || transform.position.x>= 0.839)
         {
-            startPos *= -1;
+            speed *= -1;
         }
 
     }
