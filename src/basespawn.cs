@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class basespawn : MonoBehaviour {
     public GameObject base1;
-    Vector3 posyy;
     
     Vector3 inspos;
 
@@ -10,9 +9,8 @@ public class basespawn : MonoBehaviour {
   
 	// Use this for initialization
 	void Start () {
-        posyy=transform.position;
 		inspos.x = -8.5f;
-        inspos.y = posyy.y-65;
+        inspos.y = transform.position.y-65;
         inspos.z = 25;
        
 	}
@@ -28,7 +26,7 @@ public class basespawn : MonoBehaviour {
 
     { 
         
-      GameObject clone = Instantiate(base1 as GameObject);
+      GameObject clone = Instantiate(base1);
         clone.transform.position = inspos;
     }
 }
