@@ -3,8 +3,8 @@ using UnityStandardAssets.CrossPlatformInput;
 using UnityEngine.SceneManagement;
 
 public class ballmovement : MonoBehaviour {
-    private int x;
-    private int y;
+    private int movingRight;
+    private int movingLeft;
     
     private int counter=200;
     
@@ -50,36 +50,36 @@ public class ballmovement : MonoBehaviour {
         rb.velocity = Vector3.down * dwn; 
         if(Input.GetKeyDown(KeyCode.RightArrow) || CrossPlatformInputManager.GetButtonDown("Right"))
         {
-            x = 1;
-            y = 0;
+            movingRight = 1;
+            movingLeft = 0;
         }
         // Releasing one side while the other is still held switches straight to that side.
         if (Input.GetKeyUp(KeyCode.RightArrow) || CrossPlatformInputManager.GetButtonUp("Right"))
          {
-            x = 0;
+            movingRight = 0;
             if (Input.GetKey(KeyCode.LeftArrow) || CrossPlatformInputManager.GetButton("Left"))
             {
-                y = 1;
+                movingLeft = 1;
             }
         }
         if (Input.GetKeyDown(KeyCode.LeftArrow) || CrossPlatformInputManager.GetButtonDown("Left"))
         {
-            y = 1;
-            x = 0;
+            movingLeft = 1;
+            movingRight = 0;
         }
         if (Input.GetKeyUp(KeyCode.LeftArrow) || CrossPlatformInputManager.GetButtonUp("Left"))
          {
-            y = 0;
+            movingLeft = 0;
             if (Input.GetKey(KeyCode.RightArrow) || CrossPlatformInputManager.GetButton("Right"))
             {
-                x = 1;
+                movingRight = 1;
             }
         }
-        if(x == 1)
+        if(movingRight == 1)
         {
             right();
         }
-        if (y == 1)
+        if (movingLeft == 1)
         {
             left();
         }
