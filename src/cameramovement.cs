@@ -6,12 +6,12 @@ public class cameramovement : ballmovement {
     Rigidbody rbcam;
     int cam = 10;
     int campos;
-    int counter2 = 15;
+    int matchedSpeed = 15;
     // Use this for initialization
     void Start () {
         rbcam = GetComponent<Rigidbody>();
         cam = 10;
-        counter2 = 15;
+        matchedSpeed = 15;
     }
 	
 	// Update is called once per frame
@@ -30,10 +30,10 @@ public class cameramovement : ballmovement {
         
         
          // The camera gains 2 each time the ball gains 3, so dwn 18 gives cam 12.
-         if(counter2< dwn)
+         if(matchedSpeed< dwn)
         {
             cam += 2;
-            counter2 += 3;
+            matchedSpeed += 3;
         }
         
 
